@@ -1755,10 +1755,11 @@ namespace Dungeons
                     string monstergridout = "";
                     // This drops whichever entry sits on the arrow's cell, which only a monster
                     // can occupy. It runs after the movement block of the same tick, so list
-                    // positions and screen cells agree.
+                    // positions and screen cells agree. Like the movement block, it skips a
+                    // list emptied by the last kill.
                     string s = monsterarray[currentroomx, currentroomy];
                     string[] monstergrid = monsterarray[currentroomx, currentroomy].Split(',');
-                    for (int ii = 0; ii < monstergrid.Length; ii = ii + 3)
+                    for (int ii = 0; s.Length > 3 && ii < monstergrid.Length; ii = ii + 3)
                     {
                         string monsterid = monstergrid[ii + 0];
                         string monsterposx = monstergrid[ii + 1];
@@ -1886,10 +1887,6 @@ namespace Dungeons
                 // the movement branch, which matches no key and leaves the player where he is.
                 if (e.KeyCode == Keys.Space && magicarrowfire == 0)
                 {
-
-                    PlayMagicArrowFire();
-
-                    magicarrowfire = 1;
                     // playerlastmove uses the same codes as magicarrowdir. The arrow starts on the
                     // cell next to the player in that direction.
                     magicarrowdir = playerlastmove;
@@ -1915,7 +1912,14 @@ namespace Dungeons
                         magicarrowy = playery + 1;
                     }
 
-                    screenarray[magicarrowx, magicarrowy] = "A";
+                    // The arrow is launched only onto a blank cell.
+                    if (screenarray[magicarrowx, magicarrowy] == " ")
+                    {
+                        PlayMagicArrowFire();
+
+                        magicarrowfire = 1;
+                        screenarray[magicarrowx, magicarrowy] = "A";
+                    }
                 }
                 else
                 {

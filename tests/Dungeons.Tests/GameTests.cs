@@ -40,5 +40,34 @@ namespace Dungeons.Tests
             Assert.Equal(1, Count(screen, "P"));
             Assert.Contains("ROOM: 0 0" + Environment.NewLine + "NAME: Ranger" + Environment.NewLine + "HP: 100" + Environment.NewLine + "GOLD: 0", game.Status);
         }
+
+        [Fact]
+        public void ArrowHitsAWallAfterTheLastMonsterIsDead()
+        {
+            var game = new Game();
+            game.EmptyRoom(5, 5);
+            game.Key(Keys.Left);
+            game.Tick();
+            game.Key(Keys.Space);
+            game.Tick(4);
+            Assert.Equal(0, game.Get<int>("magicarrowfire"));
+            Assert.Equal("B", game.Screen[0, 5]);
+            Assert.Equal(" ", game.Screen[1, 5]);
+        }
+
+        [Fact]
+        public void SpaceLaunchesNoArrowOntoACellThatIsNotBlank()
+        {
+            var game = new Game();
+            game.EmptyRoom(1, 5);
+            game.Key(Keys.Left);
+            Assert.Equal(1, game.Get<int>("playerx"));
+            game.Tick();
+            game.Key(Keys.Space);
+            Assert.Equal(0, game.Get<int>("magicarrowfire"));
+            Assert.Equal("B", game.Screen[0, 5]);
+            game.Tick();
+            Assert.Equal("B", game.Screen[0, 5]);
+        }
     }
 }

@@ -1472,11 +1472,11 @@ namespace Dungeons
                         //RANDOM MOVEMENT
                         monsterid = rand.Next(1, 5);
                     }
-                    // The stored state adds one more direction flag on top of the chase flags: 1
-                    // sets goup, 2 gop, 3 godn, 4 gor.
-                    if (monsterid == 1) goup = 1;
+                    // The stored state adds the last step's direction on top of the chase flags:
+                    // 1 sets godn, 2 gop, 3 goup, 4 gor.
+                    if (monsterid == 1) godn = 1;
                     if (monsterid == 2) gop = 1;
-                    if (monsterid == 3) godn = 1;
+                    if (monsterid == 3) goup = 1;
                     if (monsterid == 4) gor = 1;
 
                     // Each pass tries godn, goup, gop and gor in that order, and a successful step
@@ -1697,8 +1697,9 @@ namespace Dungeons
 
                 // The arrow advances one cell per tick, which is 10 cells a second at the timer's
                 // default 100 ms interval. Any non-blank cell stops it. Walls, water, chests and
-                // exits end its flight with no other effect, while a digit cell loses its sprite
-                // and is blanked.
+                // exits end its flight with no other effect, while a digit cell is blanked and
+                // then loses its sprite. Hiding a sprite may repaint the form at once (Mono does),
+                // and that paint must no longer find the digit, or it shows the sprite again.
                 if (screenarray[magicarrowx, magicarrowy] == " ")
                 {
                     //arrow is in the air
@@ -1711,44 +1712,44 @@ namespace Dungeons
                     if (screenarray[magicarrowx, magicarrowy] == "1")
                     {
                         //1
-                        vbatpictureBox.Visible = false;
                         screenarray[magicarrowx, magicarrowy] = " ";
+                        vbatpictureBox.Visible = false;
                     }
                     if (screenarray[magicarrowx, magicarrowy] == "2")
                     {
                         //2
-                        abatpictureBox.Visible = false;
                         screenarray[magicarrowx, magicarrowy] = " ";
+                        abatpictureBox.Visible = false;
                     }
                     if (screenarray[magicarrowx, magicarrowy] == "3")
                     {
                         //3
-                        nbatpictureBox.Visible = false;
                         screenarray[magicarrowx, magicarrowy] = " ";
+                        nbatpictureBox.Visible = false;
                     }
                     if (screenarray[magicarrowx, magicarrowy] == "4")
                     {
                         //4
-                        sbatpictureBox.Visible = false;
                         screenarray[magicarrowx, magicarrowy] = " ";
+                        sbatpictureBox.Visible = false;
                     }
                     if (screenarray[magicarrowx, magicarrowy] == "5")
                     {
                         //5
-                        wraithpictureBox.Visible = false;
                         screenarray[magicarrowx, magicarrowy] = " ";
+                        wraithpictureBox.Visible = false;
                     }
                     if (screenarray[magicarrowx, magicarrowy] == "6")
                     {
                         //6
-                        ghostpictureBox.Visible = false;
                         screenarray[magicarrowx, magicarrowy] = " ";
+                        ghostpictureBox.Visible = false;
                     }
                     if (screenarray[magicarrowx, magicarrowy] == "7")
                     {
                         //7
-                        grimreaperpictureBox.Visible = false;
                         screenarray[magicarrowx, magicarrowy] = " ";
+                        grimreaperpictureBox.Visible = false;
                     }
 
                     //delete out of arrays

@@ -1330,6 +1330,12 @@ namespace Dungeons
                 }
             }
             renderwalls = 1;
+            ScreenBackground.Dispose();
+            WaterB.Dispose();
+            PlayerB.Dispose();
+            VBatB.Dispose();
+            LootB.Dispose();
+            ArrowB.Dispose();
         }
 
         /// <summary>
@@ -2075,13 +2081,13 @@ namespace Dungeons
                             //remove player from screen and save "room"
                             string aaa = "";
                             // Saved row by row with x fastest, each cell followed by a comma, in
-                            // the order Clear reads it back. The player cell is saved blank so the
-                            // restored room has no stale player.
+                            // the order Clear reads it back. The player and arrow cells are saved
+                            // blank so the restored room has no stale player or arrow.
                             for (int yy = 0; yy < 25; yy++)
                             {
                                 for (int xx = 0; xx < 40; xx++)
                                 {
-                                    if (screenarray[xx, yy] == "P")
+                                    if (screenarray[xx, yy] == "P" || screenarray[xx, yy] == "A")
                                     {
                                         aaa = aaa + " ,";
                                     }

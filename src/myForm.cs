@@ -1379,10 +1379,10 @@ namespace Dungeons
                 {
                     int gou = 0;
                     int gol = 0;
-                    int gor = 0;
-                    int gop = 0;
-                    int godn = 0;
+                    int godown = 0;
                     int goup = 0;
+                    int goright = 0;
+                    int goleft = 0;
                     int gos = 0;
 
                     // The first field is the move state, not the kind of monster. It is 1 after a
@@ -1396,8 +1396,7 @@ namespace Dungeons
                     // The cell still holds the monster's digit at this point. It is written to the
                     // destination cell at the end of the pass, so the sprite follows the monster.
                     string monstercsetx = screenarray[monsterdestx, monsterdesty];
-                    // A positive xdr or ydr means the player is at a higher x or y. goup steps
-                    // x−1, godn x+1, gop y−1 and gor y+1.
+                    // A positive xdr or ydr means the player is at a higher x or y.
                     int xdr = playerx - monsterdestx;
                     int ydr = playery - monsterdesty;
 
@@ -1407,17 +1406,17 @@ namespace Dungeons
                     {
                         gou = 1;
                         //left
-                        if (xdr < 0) goup = 1;
+                        if (xdr < 0) goleft = 1;
                         //right
-                        if (xdr > 0) godn = 1;
+                        if (xdr > 0) goright = 1;
                     }
                     if (Math.Abs(xdr) < Math.Abs(ydr))
                     {
                         gol = 1;
                         //up
-                        if (ydr < 0) gop = 1;
+                        if (ydr < 0) goup = 1;
                         //down
-                        if (ydr > 0) gor = 1;
+                        if (ydr > 0) godown = 1;
                     }
 
                     if (playerx == monsterdestx) gol = 1;
@@ -1479,14 +1478,14 @@ namespace Dungeons
                         monsterid = rand.Next(1, 5);
                     }
                     // The stored state adds the last step's direction on top of the chase flags:
-                    // 1 sets godn, 2 gop, 3 goup, 4 gor.
-                    if (monsterid == 1) godn = 1;
-                    if (monsterid == 2) gop = 1;
-                    if (monsterid == 3) goup = 1;
-                    if (monsterid == 4) gor = 1;
+                    // 1 sets goright, 2 goup, 3 goleft, 4 godown.
+                    if (monsterid == 1) goright = 1;
+                    if (monsterid == 2) goup = 1;
+                    if (monsterid == 3) goleft = 1;
+                    if (monsterid == 4) godown = 1;
 
-                    // Each pass tries godn, goup, gop and gor in that order, and a successful step
-                    // does not end the pass. A later flag still at 1 can therefore move the
+                    // Each pass tries goright, goleft, goup and godown in that order, and a
+                    // successful step does not end the pass. A later flag still at 1 can move the
                     // monster again in the same pass. A blocked direction is marked 2 and never
                     // retried. After a block, one of the two crosswise directions not yet marked
                     // is chosen at random. The reverse direction is tried once both crosswise ones
@@ -1494,7 +1493,7 @@ namespace Dungeons
                     // stays put.
                     while (gos == 0)
                     {
-                        if (godn == 1)
+                        if (goright == 1)
                         {
                             // Only a blank cell can be entered, so monsters never step onto walls,
                             // water, chests, exits, the arrow, another monster or the player.
@@ -1506,29 +1505,29 @@ namespace Dungeons
                             }
                             else
                             {
-                                godn = 2;
+                                goright = 2;
                                 int stopcheck = rand.Next(2);
-                                if (stopcheck == 0 && gop != 2)
+                                if (stopcheck == 0 && goup != 2)
                                 {
-                                    gop = 1;
+                                    goup = 1;
                                 }
                                 else
                                 {
                                     stopcheck = 1;
                                 }
-                                if (stopcheck == 1 && gor != 2)
+                                if (stopcheck == 1 && godown != 2)
                                 {
-                                    gor = 1;
+                                    godown = 1;
                                 }
                                 else
                                 {
-                                    if (gop != 2) gop = 1;
+                                    if (goup != 2) goup = 1;
                                 }
-                                if (gop == 2 && gor == 2)
+                                if (goup == 2 && godown == 2)
                                 {
-                                    if (goup != 2)
+                                    if (goleft != 2)
                                     {
-                                        goup = 1;
+                                        goleft = 1;
                                     }
                                     else
                                     {
@@ -1540,7 +1539,7 @@ namespace Dungeons
 
                             }
                         }
-                        if (goup == 1)
+                        if (goleft == 1)
                         {
                             if (screenarray[monsterdestx - 1, monsterdesty] == " ")
                             {
@@ -1550,29 +1549,29 @@ namespace Dungeons
                             }
                             else
                             {
-                                goup = 2;
+                                goleft = 2;
                                 int stopcheck = rand.Next(2);
-                                if (stopcheck == 0 && gop != 2)
+                                if (stopcheck == 0 && goup != 2)
                                 {
-                                    gop = 1;
+                                    goup = 1;
                                 }
                                 else
                                 {
                                     stopcheck = 1;
                                 }
-                                if (stopcheck == 1 && gor != 2)
+                                if (stopcheck == 1 && godown != 2)
                                 {
-                                    gor = 1;
+                                    godown = 1;
                                 }
                                 else
                                 {
-                                    if (gop != 2) gop = 1;
+                                    if (goup != 2) goup = 1;
                                 }
-                                if (gop == 2 && gor == 2)
+                                if (goup == 2 && godown == 2)
                                 {
-                                    if (godn != 2)
+                                    if (goright != 2)
                                     {
-                                        godn = 1;
+                                        goright = 1;
                                     }
                                     else
                                     {
@@ -1582,7 +1581,7 @@ namespace Dungeons
                                 }
                             }
                         }
-                        if (gop == 1)
+                        if (goup == 1)
                         {
                             if (screenarray[monsterdestx, monsterdesty - 1] == " ")
                             {
@@ -1592,29 +1591,29 @@ namespace Dungeons
                             }
                             else
                             {
-                                gop = 2;
+                                goup = 2;
                                 int stopcheck = rand.Next(2);
-                                if (stopcheck == 0 && goup != 2)
+                                if (stopcheck == 0 && goleft != 2)
                                 {
-                                    goup = 1;
+                                    goleft = 1;
                                 }
                                 else
                                 {
                                     stopcheck = 1;
                                 }
-                                if (stopcheck == 1 && godn != 2)
+                                if (stopcheck == 1 && goright != 2)
                                 {
-                                    godn = 1;
+                                    goright = 1;
                                 }
                                 else
                                 {
-                                    if (goup != 2) goup = 1;
+                                    if (goleft != 2) goleft = 1;
                                 }
-                                if (goup == 2 && godn == 2)
+                                if (goleft == 2 && goright == 2)
                                 {
-                                    if (gor != 2)
+                                    if (godown != 2)
                                     {
-                                        gor = 1;
+                                        godown = 1;
                                     }
                                     else
                                     {
@@ -1624,7 +1623,7 @@ namespace Dungeons
                                 }
                             }
                         }
-                        if (gor == 1)
+                        if (godown == 1)
                         {
                             if (screenarray[monsterdestx, monsterdesty + 1] == " ")
                             {
@@ -1634,29 +1633,29 @@ namespace Dungeons
                             }
                             else
                             {
-                                gor = 2;
+                                godown = 2;
                                 int stopcheck = rand.Next(2);
-                                if (stopcheck == 0 && goup != 2)
+                                if (stopcheck == 0 && goleft != 2)
                                 {
-                                    goup = 1;
+                                    goleft = 1;
                                 }
                                 else
                                 {
                                     stopcheck = 1;
                                 }
-                                if (stopcheck == 1 && godn != 2)
+                                if (stopcheck == 1 && goright != 2)
                                 {
-                                    godn = 1;
+                                    goright = 1;
                                 }
                                 else
                                 {
-                                    if (goup != 2) goup = 1;
+                                    if (goleft != 2) goleft = 1;
                                 }
-                                if (goup == 2 && godn == 2)
+                                if (goleft == 2 && goright == 2)
                                 {
-                                    if (gop != 2)
+                                    if (goup != 2)
                                     {
-                                        gop = 1;
+                                        goup = 1;
                                     }
                                     else
                                     {

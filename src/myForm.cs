@@ -1372,13 +1372,10 @@ namespace Dungeons
             if (monstersalive == 1 && monsterarray[currentroomx, currentroomy].Length > 3)
             {
                 string monsterlistnew = "";
-                string s = monsterarray[currentroomx, currentroomy];
                 string[] monstergrid = monsterarray[currentroomx, currentroomy].Split(',');
 
                 for (int ii = 0; ii < monstergrid.Length; ii = ii + 3)
                 {
-                    int gou = 0;
-                    int gol = 0;
                     int godown = 0;
                     int goup = 0;
                     int goright = 0;
@@ -1388,14 +1385,14 @@ namespace Dungeons
                     // The first field is the move state, not the kind of monster. It is 1 after a
                     // step to x+1, 2 after y−1, 3 after x−1, 4 after y+1, and 0 for a fresh or
                     // boxed-in monster. The kind lives only in the screen cell.
-                    int monsterid = Convert.ToInt32(monstergrid[ii + 0]);
+                    int monsterstate = Convert.ToInt32(monstergrid[ii + 0]);
                     int monsterposx = Convert.ToInt32(monstergrid[ii + 1]);
                     int monsterposy = Convert.ToInt32(monstergrid[ii + 2]);
                     int monsterdestx = Convert.ToInt32(monstergrid[ii + 1]);
                     int monsterdesty = Convert.ToInt32(monstergrid[ii + 2]);
                     // The cell still holds the monster's digit at this point. It is written to the
                     // destination cell at the end of the pass, so the sprite follows the monster.
-                    string monstercsetx = screenarray[monsterdestx, monsterdesty];
+                    string monstercell = screenarray[monsterdestx, monsterdesty];
                     // A positive xdr or ydr means the player is at a higher x or y.
                     int xdr = playerx - monsterdestx;
                     int ydr = playery - monsterdesty;
@@ -1404,7 +1401,6 @@ namespace Dungeons
                     // the stored move state below picks a direction.
                     if (Math.Abs(xdr) > Math.Abs(ydr))
                     {
-                        gou = 1;
                         //left
                         if (xdr < 0) goleft = 1;
                         //right
@@ -1412,15 +1408,11 @@ namespace Dungeons
                     }
                     if (Math.Abs(xdr) < Math.Abs(ydr))
                     {
-                        gol = 1;
                         //up
                         if (ydr < 0) goup = 1;
                         //down
                         if (ydr > 0) godown = 1;
                     }
-
-                    if (playerx == monsterdestx) gol = 1;
-                    if (playery == monsterdesty) gou = 1;
 
                     //DOES MONSTER SEE PLAYER DEATH?
                     int seeplayerx = playerx;
@@ -1472,17 +1464,17 @@ namespace Dungeons
 
                     // A state of 0 picks a random direction from 1 to 4, which is then handled
                     // like any stored state.
-                    if (monsterid == 0)
+                    if (monsterstate == 0)
                     {
                         //RANDOM MOVEMENT
-                        monsterid = rand.Next(1, 5);
+                        monsterstate = rand.Next(1, 5);
                     }
                     // The stored state adds the last step's direction on top of the chase flags:
                     // 1 sets goright, 2 goup, 3 goleft, 4 godown.
-                    if (monsterid == 1) goright = 1;
-                    if (monsterid == 2) goup = 1;
-                    if (monsterid == 3) goleft = 1;
-                    if (monsterid == 4) godown = 1;
+                    if (monsterstate == 1) goright = 1;
+                    if (monsterstate == 2) goup = 1;
+                    if (monsterstate == 3) goleft = 1;
+                    if (monsterstate == 4) godown = 1;
 
                     // Each pass tries goright, goleft, goup and godown in that order, and a
                     // successful step does not end the pass. A later flag still at 1 can move the
@@ -1500,7 +1492,7 @@ namespace Dungeons
                             if (screenarray[monsterdestx + 1, monsterdesty] == " ")
                             {
                                 gos = 1;
-                                monsterid = 1;
+                                monsterstate = 1;
                                 monsterdestx++;
                             }
                             else
@@ -1531,7 +1523,7 @@ namespace Dungeons
                                     }
                                     else
                                     {
-                                        monsterid = 0;
+                                        monsterstate = 0;
                                         gos = 1;
                                     }
                                 }
@@ -1544,7 +1536,7 @@ namespace Dungeons
                             if (screenarray[monsterdestx - 1, monsterdesty] == " ")
                             {
                                 gos = 1;
-                                monsterid = 3;
+                                monsterstate = 3;
                                 monsterdestx--;
                             }
                             else
@@ -1575,7 +1567,7 @@ namespace Dungeons
                                     }
                                     else
                                     {
-                                        monsterid = 0;
+                                        monsterstate = 0;
                                         gos = 1;
                                     }
                                 }
@@ -1586,7 +1578,7 @@ namespace Dungeons
                             if (screenarray[monsterdestx, monsterdesty - 1] == " ")
                             {
                                 gos = 1;
-                                monsterid = 2;
+                                monsterstate = 2;
                                 monsterdesty--;
                             }
                             else
@@ -1617,7 +1609,7 @@ namespace Dungeons
                                     }
                                     else
                                     {
-                                        monsterid = 0;
+                                        monsterstate = 0;
                                         gos = 1;
                                     }
                                 }
@@ -1628,7 +1620,7 @@ namespace Dungeons
                             if (screenarray[monsterdestx, monsterdesty + 1] == " ")
                             {
                                 gos = 1;
-                                monsterid = 4;
+                                monsterstate = 4;
                                 monsterdesty++;
                             }
                             else
@@ -1659,7 +1651,7 @@ namespace Dungeons
                                     }
                                     else
                                     {
-                                        monsterid = 0;
+                                        monsterstate = 0;
                                         gos = 1;
                                     }
                                 }
@@ -1670,11 +1662,11 @@ namespace Dungeons
                     // Clearing the old cell before writing the destination also covers a monster
                     // that did not move, where both are the same cell.
                     screenarray[monsterposx, monsterposy] = " ";
-                    screenarray[monsterdestx, monsterdesty] = monstercsetx;
+                    screenarray[monsterdestx, monsterdesty] = monstercell;
 
                     // Rebuilt entries carry no padding, so after the first tick the list is plain
                     // "d,x,y" triples. The trailing comma is cut below.
-                    monsterlistnew = monsterlistnew + monsterid.ToString() + "," + monsterdestx.ToString() + "," + monsterdesty.ToString() + ",";
+                    monsterlistnew = monsterlistnew + monsterstate.ToString() + "," + monsterdestx.ToString() + "," + monsterdesty.ToString() + ",";
 
                 }
                 monsterlist = monsterlistnew.Remove(monsterlistnew.Length - 1);
@@ -1767,12 +1759,12 @@ namespace Dungeons
                     string[] monstergrid = monsterarray[currentroomx, currentroomy].Split(',');
                     for (int ii = 0; s.Length > 3 && ii < monstergrid.Length; ii = ii + 3)
                     {
-                        string monsterid = monstergrid[ii + 0];
+                        string monsterstate = monstergrid[ii + 0];
                         string monsterposx = monstergrid[ii + 1];
                         string monsterposy = monstergrid[ii + 2];
                         if (Convert.ToInt32(monsterposx) != magicarrowx || Convert.ToInt32(monsterposy) != magicarrowy)
                         {
-                            monstergridout = monstergridout + monsterid + "," + monsterposx + "," + monsterposy + ",";
+                            monstergridout = monstergridout + monsterstate + "," + monsterposx + "," + monsterposy + ",";
                         }
                     }
                     monstergridout = monstergridout.TrimEnd(',');

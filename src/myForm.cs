@@ -698,27 +698,27 @@ namespace Dungeons
 
 
             //RANDOM PLACEMENT OF A 2X2 WATER POOL
-            int stonex = rand.Next(3, 37);
-            int stoney = rand.Next(3, 20);
-            int stoneyn = rand.Next(0, 6);
-            stoneyn = 1;
+            int poolx = rand.Next(3, 37);
+            int pooly = rand.Next(3, 20);
+            int poolyn = rand.Next(0, 6);
+            poolyn = 1;
             // The pool is placed before the borders. With x in 3–36 and y in 3–19 its 2×2 block
             // stays inside the interior, so the borders never cut it. The grid is still blank
             // here, so the first try succeeds.
-            if (stoneyn == 1)
+            if (poolyn == 1)
             {
                 int flipflop = 0;
                 while (flipflop == 0)
                 {
-                    stonex = rand.Next(3, 37);
-                    stoney = rand.Next(3, 20);
-                    if (screenarray[stonex, stoney] == " ")
+                    poolx = rand.Next(3, 37);
+                    pooly = rand.Next(3, 20);
+                    if (screenarray[poolx, pooly] == " ")
                     {
                         // Only the "W" corner gets a sprite; the "U" cells just block movement.
-                        screenarray[stonex, stoney] = "W";
-                        screenarray[stonex + 1, stoney] = "U";
-                        screenarray[stonex, stoney + 1] = "U";
-                        screenarray[stonex + 1, stoney + 1] = "U";
+                        screenarray[poolx, pooly] = "W";
+                        screenarray[poolx + 1, pooly] = "U";
+                        screenarray[poolx, pooly + 1] = "U";
+                        screenarray[poolx + 1, pooly + 1] = "U";
                         flipflop = 1;
                     }
                 }
@@ -2020,15 +2020,15 @@ namespace Dungeons
                                 int dropv = rand.Next(1, 50);
                                 playerhp = playerhp + dropv;
                                 // The ten names match rand.Next(10) below.
-                                string[] poolname = { "Elixir of Life", "Mana of Life", "Health Elixir", "Spirit of Elixir", "Health Potion", "Health Scroll", "Vial of Health", "Potion of Spirit", "Elixir of Health", "Scroll of Health" };
-                                int pooln = rand.Next(10);
-                                updatetextBox.AppendText("Found " + poolname[pooln] + Environment.NewLine + "Plus " + dropv.ToString() + " Health!" + Environment.NewLine);
+                                string[] potionnames = { "Elixir of Life", "Mana of Life", "Health Elixir", "Spirit of Elixir", "Health Potion", "Health Scroll", "Vial of Health", "Potion of Spirit", "Elixir of Health", "Scroll of Health" };
+                                int potionpick = rand.Next(10);
+                                updatetextBox.AppendText("Found " + potionnames[potionpick] + Environment.NewLine + "Plus " + dropv.ToString() + " Health!" + Environment.NewLine);
                             }
 
                             // This is the same y * 40 + x slot myForm_Paint used for this chest,
                             // so its sprite is hidden at once.
-                            int poolone = (playery * roommaxx + playerx);
-                            pb[poolone].Visible = false;
+                            int chestslot = playery * roommaxx + playerx;
+                            pb[chestslot].Visible = false;
 
                             updateplayerstats = 1;
                         }

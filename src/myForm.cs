@@ -639,9 +639,9 @@ namespace Dungeons
             // An unvisited room holds "" from myForm_Load. A saved room has 1000 cells, each
             // followed by a comma, so it is at least 2000 characters and the length test tells the
             // two apart.
-            string s = roomsarray[currentroomx, currentroomy];
+            string savedroom = roomsarray[currentroomx, currentroomy];
             //if no room has been created
-            if (s.Length < 5)
+            if (savedroom.Length < 5)
             {
                 NewRoom();
             }
@@ -654,18 +654,17 @@ namespace Dungeons
                         screenarray[x, y] = " ";
                     }
                 }
-                string b = roomsarray[currentroomx, currentroomy];
                 // The saved string ends in a comma, so Split yields 1001 items and the last, empty
                 // one is never read. Cells are stored row by row with x fastest, matching the loop
                 // below.
-                string[] newbg = b.Split(',');
+                string[] savedcells = savedroom.Split(',');
                 int ii = 0;
 
                 for (int y = 0; y < 25; y++)
                 {
                     for (int x = 0; x < 40; x++)
                     {
-                        screenarray[x, y] = newbg[ii];
+                        screenarray[x, y] = savedcells[ii];
                         ii++;
                     }
                 }
@@ -2070,7 +2069,7 @@ namespace Dungeons
                             oldcurrentroomy = currentroomy;
 
                             //remove player from screen and save "room"
-                            string aaa = "";
+                            string savedroom = "";
                             // Saved row by row with x fastest, each cell followed by a comma, in
                             // the order Clear reads it back. The player and arrow cells are saved
                             // blank so the restored room has no stale player or arrow.
@@ -2080,17 +2079,17 @@ namespace Dungeons
                                 {
                                     if (screenarray[xx, yy] == "P" || screenarray[xx, yy] == "A")
                                     {
-                                        aaa = aaa + " ,";
+                                        savedroom = savedroom + " ,";
                                     }
                                     else
                                     {
-                                        aaa = aaa + screenarray[xx, yy] + ",";
+                                        savedroom = savedroom + screenarray[xx, yy] + ",";
                                     }
                                 }
                             }
                             // Saved under the room being left, before currentroomx/currentroomy
                             // change below.
-                            roomsarray[oldcurrentroomx, oldcurrentroomy] = aaa;
+                            roomsarray[oldcurrentroomx, oldcurrentroomy] = savedroom;
 
                             //find which exit door the player is trying to walk through
                             if (playerx == 0)

@@ -744,34 +744,34 @@ namespace Dungeons
             if (currentroomx > 0)
             {
                 //left wall door
-                screenarray[(roommaxx - roommaxx) + 0, (roommaxy / 2) - 1] = "E";
+                screenarray[0, (roommaxy / 2) - 1] = "E";
                 // Doors take the three middle cells of each wall. On the side walls these are rows
                 // 11–13 (roommaxy / 2 = 12, ±1); on the top and bottom they are columns 19–21
                 // (roommaxx / 2 = 20, ±1). There is a left door only when currentroomx > 0 and a
                 // top door only when currentroomy > 0, so those exits never lead to index −1.
-                screenarray[(roommaxx - roommaxx) + 0, (roommaxy / 2) + 0] = "E";
-                screenarray[(roommaxx - roommaxx) + 0, (roommaxy / 2) + 1] = "E";
+                screenarray[0, roommaxy / 2] = "E";
+                screenarray[0, (roommaxy / 2) + 1] = "E";
             }
             if (currentroomx < 2000)
             {
                 //right wall door
-                screenarray[(roommaxx - 1) + 0, (roommaxy / 2) - 1] = "E";
-                screenarray[(roommaxx - 1) + 0, (roommaxy / 2) + 0] = "E";
-                screenarray[(roommaxx - 1) + 0, (roommaxy / 2) + 1] = "E";
+                screenarray[roommaxx - 1, (roommaxy / 2) - 1] = "E";
+                screenarray[roommaxx - 1, roommaxy / 2] = "E";
+                screenarray[roommaxx - 1, (roommaxy / 2) + 1] = "E";
             }
             if (currentroomy > 0)
             {
                 //top wall door
-                screenarray[(roommaxx / 2) - 1, (roommaxy - roommaxy) + 0] = "E";
-                screenarray[(roommaxx / 2) + 0, (roommaxy - roommaxy) + 0] = "E";
-                screenarray[(roommaxx / 2) + 1, (roommaxy - roommaxy) + 0] = "E";
+                screenarray[(roommaxx / 2) - 1, 0] = "E";
+                screenarray[roommaxx / 2, 0] = "E";
+                screenarray[(roommaxx / 2) + 1, 0] = "E";
             }
             if (currentroomy < 2000)
             {
                 //bottom wall door
-                screenarray[(roommaxx / 2) - 1, (roommaxy - 1) + 0] = "E";
-                screenarray[(roommaxx / 2) + 0, (roommaxy - 1) + 0] = "E";
-                screenarray[(roommaxx / 2) + 1, (roommaxy - 1) + 0] = "E";
+                screenarray[(roommaxx / 2) - 1, roommaxy - 1] = "E";
+                screenarray[roommaxx / 2, roommaxy - 1] = "E";
+                screenarray[(roommaxx / 2) + 1, roommaxy - 1] = "E";
             }
 
             //WALLS FROM THE TOP
@@ -789,7 +789,7 @@ namespace Dungeons
                     // A column is taken only if it and both neighbours are blank in row 1, which
                     // keeps top walls apart and off the side borders. The loop retries until some
                     // column passes.
-                    if (screenarray[wallx, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx - 1, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx + 1, (roommaxy - roommaxy) + 1] == " ")
+                    if (screenarray[wallx, 1] == " " && screenarray[wallx - 1, 1] == " " && screenarray[wallx + 1, 1] == " ")
                     {
                         // This wall runs from row 0 down to row wallwidth−1, 3 to 11 cells
                         // counting the border row. The deepest reaches row 10, above the side
@@ -810,7 +810,7 @@ namespace Dungeons
                 while (flipflop == 0)
                 {
                     int wallx = rand.Next(11, 20);
-                    if (screenarray[wallx, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx - 1, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx + 1, (roommaxy - roommaxy) + 1] == " ")
+                    if (screenarray[wallx, 1] == " " && screenarray[wallx - 1, 1] == " " && screenarray[wallx + 1, 1] == " ")
                     {
                         int wallwidth = rand.Next(3, 12);
                         for (int ii = 0; ii < wallwidth; ii++)
@@ -828,7 +828,7 @@ namespace Dungeons
                 while (flipflop == 0)
                 {
                     int wallx = rand.Next(21, 30);
-                    if (screenarray[wallx, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx - 1, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx + 1, (roommaxy - roommaxy) + 1] == " ")
+                    if (screenarray[wallx, 1] == " " && screenarray[wallx - 1, 1] == " " && screenarray[wallx + 1, 1] == " ")
                     {
                         int wallwidth = rand.Next(3, 12);
                         for (int ii = 0; ii < wallwidth; ii++)
@@ -848,7 +848,7 @@ namespace Dungeons
                     // In this band columns 38 and 39 always fail the check because column 39 is
                     // border, so walls land in columns 31–37.
                     int wallx = rand.Next(31, 40);
-                    if (screenarray[wallx, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx - 1, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx + 1, (roommaxy - roommaxy) + 1] == " ")
+                    if (screenarray[wallx, 1] == " " && screenarray[wallx - 1, 1] == " " && screenarray[wallx + 1, 1] == " ")
                     {
                         int wallwidth = rand.Next(3, 12);
                         for (int ii = 0; ii < wallwidth; ii++)
@@ -867,7 +867,7 @@ namespace Dungeons
                 while (flipflop == 0)
                 {
                     int wallx = rand.Next(5, 10);
-                    if (screenarray[wallx, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx - 1, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx + 1, (roommaxy - roommaxy) + 1] == " ")
+                    if (screenarray[wallx, 1] == " " && screenarray[wallx - 1, 1] == " " && screenarray[wallx + 1, 1] == " ")
                     {
                         int wallwidth = rand.Next(3, 12);
                         // Starting at 1 makes this wall wallwidth−1 cells long, running up from
@@ -888,7 +888,7 @@ namespace Dungeons
                 while (flipflop == 0)
                 {
                     int wallx = rand.Next(11, 20);
-                    if (screenarray[wallx, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx - 1, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx + 1, (roommaxy - roommaxy) + 1] == " ")
+                    if (screenarray[wallx, 1] == " " && screenarray[wallx - 1, 1] == " " && screenarray[wallx + 1, 1] == " ")
                     {
                         int wallwidth = rand.Next(3, 12);
                         for (int ii = 1; ii < wallwidth; ii++)
@@ -906,7 +906,7 @@ namespace Dungeons
                 while (flipflop == 0)
                 {
                     int wallx = rand.Next(21, 30);
-                    if (screenarray[wallx, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx - 1, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx + 1, (roommaxy - roommaxy) + 1] == " ")
+                    if (screenarray[wallx, 1] == " " && screenarray[wallx - 1, 1] == " " && screenarray[wallx + 1, 1] == " ")
                     {
                         int wallwidth = rand.Next(3, 12);
                         for (int ii = 1; ii < wallwidth; ii++)
@@ -924,7 +924,7 @@ namespace Dungeons
                 while (flipflop == 0)
                 {
                     int wallx = rand.Next(31, 35);
-                    if (screenarray[wallx, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx - 1, (roommaxy - roommaxy) + 1] == " " && screenarray[wallx + 1, (roommaxy - roommaxy) + 1] == " ")
+                    if (screenarray[wallx, 1] == " " && screenarray[wallx - 1, 1] == " " && screenarray[wallx + 1, 1] == " ")
                     {
                         int wallwidth = rand.Next(3, 12);
                         for (int ii = 1; ii < wallwidth; ii++)

@@ -192,7 +192,7 @@ namespace Dungeons
                 pb[ii] = new PictureBox();
                 pb[ii].Location = new Point(0, 0);
                 pb[ii].Name = "pb" + ii.ToString();
-                pb[ii].Size = new Size(32, 32);
+                pb[ii].Size = new Size(charsizex, charsizey);
                 pb[ii].Visible = false;
             }
             // Clear reads roomsarray entries with .Length, so every slot must start as "" rather
@@ -647,9 +647,9 @@ namespace Dungeons
             }
             else
             {
-                for (int y = 0; y < 25; y++)
+                for (int y = 0; y < roommaxy; y++)
                 {
-                    for (int x = 0; x < 40; x++)
+                    for (int x = 0; x < roommaxx; x++)
                     {
                         screenarray[x, y] = " ";
                     }
@@ -660,9 +660,9 @@ namespace Dungeons
                 string[] savedcells = savedroom.Split(',');
                 int ii = 0;
 
-                for (int y = 0; y < 25; y++)
+                for (int y = 0; y < roommaxy; y++)
                 {
-                    for (int x = 0; x < 40; x++)
+                    for (int x = 0; x < roommaxx; x++)
                     {
                         screenarray[x, y] = savedcells[ii];
                         ii++;
@@ -752,7 +752,7 @@ namespace Dungeons
                 screenarray[0, roommaxy / 2] = "E";
                 screenarray[0, (roommaxy / 2) + 1] = "E";
             }
-            if (currentroomx < 2000)
+            if (currentroomx < roomsizex)
             {
                 //right wall door
                 screenarray[roommaxx - 1, (roommaxy / 2) - 1] = "E";
@@ -766,7 +766,7 @@ namespace Dungeons
                 screenarray[roommaxx / 2, 0] = "E";
                 screenarray[(roommaxx / 2) + 1, 0] = "E";
             }
-            if (currentroomy < 2000)
+            if (currentroomy < roomsizey)
             {
                 //bottom wall door
                 screenarray[(roommaxx / 2) - 1, roommaxy - 1] = "E";
@@ -1966,7 +1966,7 @@ namespace Dungeons
                     }
 
                     //CHECK FOR MOVEMENT - NOT A WALL OR BOX
-                    if (playerx > -1 && playerx < 40 && playery > -1 && playery < 25)
+                    if (playerx > -1 && playerx < roommaxx && playery > -1 && playery < roommaxy)
                     {
                         // Only blank, chest and exit cells can be entered; anything else restores
                         // the old position. The border keeps the player inside the grid.
@@ -1976,7 +1976,7 @@ namespace Dungeons
                             screenarray[playerxold, playeryold] = " ";
                             screenarray[playerx, playery] = "P";
                         }
-                        else if (playerx > -1 && playerx < 40 && playery > -1 && playery < 25 && screenarray[playerx, playery] == "L")
+                        else if (playerx > -1 && playerx < roommaxx && playery > -1 && playery < roommaxy && screenarray[playerx, playery] == "L")
                         {
                             int playsound2 = rand.Next(5);
                             if (playsound2 == 0)
@@ -2073,9 +2073,9 @@ namespace Dungeons
                             // Saved row by row with x fastest, each cell followed by a comma, in
                             // the order Clear reads it back. The player and arrow cells are saved
                             // blank so the restored room has no stale player or arrow.
-                            for (int yy = 0; yy < 25; yy++)
+                            for (int yy = 0; yy < roommaxy; yy++)
                             {
-                                for (int xx = 0; xx < 40; xx++)
+                                for (int xx = 0; xx < roommaxx; xx++)
                                 {
                                     if (screenarray[xx, yy] == "P" || screenarray[xx, yy] == "A")
                                     {
